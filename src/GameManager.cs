@@ -1,0 +1,3 @@
+public class GameManager {
+	public static int LevelNumberToPlay = 1;
+}
