@@ -60,7 +60,7 @@ public class Component : Object
 }
 
 public class Transform : Component { public Vector3 position; public Quaternion rotation; }
-public struct Vector3 { public float x, y, z; }
+public struct Vector3 { public float x; }
 public struct Quaternion { }
 
 public class MonoBehaviour : Component { public void StopCoroutine(string methodName) { } }
