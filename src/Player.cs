@@ -90,7 +90,7 @@ public class Player : MonoBehaviour {
 			// From 50 on, the launch has started, so leaving must not hide or reset the slider.
 			if(InDestination < 50)
 			{
-				playui.slider.value = 0;
+				playui.slider.value = InDestination = 0;
 				if(playui.DestinationSlider.activeInHierarchy)
 				{
 					playui.DestinationSlider.SetActive(false);

@@ -34,6 +34,7 @@ public class GameTests
 		Assert.Equal(0, level.UI.slider.value);
 		level.Camera.cameraMode = RCC_Camera.CameraMode.FPS;
 		level.Drive("OnTriggerStay", level.Destination, 50);
+		Assert.Equal(50, level.UI.slider.value);
 		Assert.True(level.UI.MissileLaunchBtn.activeInHierarchy);
 		Assert.Equal(RCC_Camera.CameraMode.TPS, level.Camera.cameraMode);
 	}
