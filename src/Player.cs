@@ -58,8 +58,7 @@ public class Player : MonoBehaviour {
 				playui.SetCorrectCameraOnLaunch();
 				playui.DestinationSlider.SetActive(false);
 				playui.PlayPanel.SetActive(false);
-				RCC_UIController[] rr = (RCC_UIController[])FindObjectsOfType(typeof(RCC_UIController));
-				foreach(RCC_UIController rcc in rr)
+				foreach(RCC_UIController rcc in FindObjectsOfType(typeof(RCC_UIController)))
 				{
 					rcc.pressing = false;
 				}

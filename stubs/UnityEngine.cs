@@ -9,13 +9,7 @@ namespace UnityEngine;
 public class Object
 {
 	public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
-	public static Object[] FindObjectsOfType(Type type)
-	{
-		var found = GameObject.Scene.SelectMany(go => go.components).Where(type.IsInstanceOfType).ToArray();
-		var array = Array.CreateInstance(type, found.Length);
-		found.CopyTo(array, 0);
-		return (Object[])array;
-	}
+	public static Object[] FindObjectsOfType(Type type) => GameObject.Scene.SelectMany(go => go.components).Where(type.IsInstanceOfType).ToArray();
 	public static void Destroy(Object obj) => GameObject.Scene.Remove(obj as GameObject);
 	public static void DontDestroyOnLoad(Object obj) { }
 }
