@@ -65,9 +65,9 @@ public class Player : MonoBehaviour {
 				// Freezing position keeps the vehicle still during the launch. Rotation stays
 				// free.
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition;
-				RCC_Camera rrrh = (RCC_Camera)FindObjectOfType(typeof(RCC_Camera));
-				rrrh.distance = 25f;
-				rrrh.height = 20f;
+				RCC_Camera cam = (RCC_Camera)FindObjectOfType(typeof(RCC_Camera));
+				cam.distance = 25f;
+				cam.height = 20f;
 				playui.MissileLaunchBtn.SetActive(true);
 				
 			}
